@@ -1,0 +1,165 @@
+using System;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using Controls;
+using GraphWPF;
+
+namespace UIM_Launcher
+{
+	[UsedNamespaces(6, "\u0010__RedirectIOMode\u0012System.Diagnostics\u0008Controls\u0008GraphWPF\nPABCSystem\u000EPABCExtensions")]
+	public class Program
+	{
+		public static Controls.CanvasWPF canvas;
+		public static Controls.TextBlockWPF logo;
+		public static Controls.ButtonWPF BOpen;
+		public static Controls.ButtonWPF BNew;
+		
+		public static Controls.TextBoxWPF Sname;
+		public static Controls.IntegerBoxWPF Swidth;
+		public static Controls.IntegerBoxWPF Sheight;
+		
+		public static bool ModulesInitialized;
+		
+		public static void Main()
+		{
+			InitializeModules();
+			Reserved();
+			StartApplication();
+			
+			// Modules are finalized only after StartApplication returns.
+			Controls.Controls.__FinalizeModule__();
+			GraphWPF.GraphWPF.__FinalizeModule__();
+			PABCSystem.PABCSystem.__FinalizeModule__();
+			
+			return;
+		}
+		
+		public static void Reserved()
+		{ // empty procedure
+		}
+		
+		public static void initfile(string fname)
+		{
+			PABCSystem.Text f = null;
+			PABCSystem.PABCSystem.TextFileInit(ref f);
+			PABCSystem.PABCSystem.Assign(f, fname);
+			f.Reset(System.Text.Encoding.UTF8);
+			Sname.Text = f.Lines().ToArray()[0];
+			// Reads back the format written by runfile: character 0 of line 1 is the width and
+			// character 1 is the height. A save file with fewer than two lines, or a second line
+			// shorter than two characters, throws here.
+			Swidth.Value = PABCSystem_implementation______.PABCSystem_implementation______.Code((f.Lines().ToArray()[1])[0]);
+			Sheight.Value = PABCSystem_implementation______.PABCSystem_implementation______.Code((f.Lines().ToArray()[1])[1]);
+			f.Close();
+			
+			return;
+		}
+		
+		public static void runfile(string fname)
+		{
+			PABCSystem.Text f = null;
+			PABCSystem.PABCSystem.TextFileInit(ref f);
+			PABCSystem.PABCSystem.Assign(f, fname);
+			f.Rewrite(System.Text.Encoding.UTF8);
+			f.Writeln(new object[] {Sname.Text});
+			// Width and height are each stored as one character whose code equals the value, so
+			// 800 and 600 become two characters on the second line; the 0 to 2000 range of the
+			// boxes keeps both within a single UTF-16 unit.
+			f.Writeln(new object[] {(char)Swidth.Value,(char)Sheight.Value});
+			f.Close();
+			
+			return;
+		}
+		
+		public static void RunNewProject()
+		{
+			// The designer is started after the save file is written and closed.
+			runfile("source/save.uims");
+			Process.Start("source\\UIMaker.exe");
+			
+			return;
+		}
+		
+		public static void RunWithOpenProject()
+		{
+			var dlg = Controls.Controls.OpenFileDialog("","UIMaker's projects|*.uims");
+			// The current settings are written into the chosen project file only when the dialog
+			// is confirmed; the designer starts either way.
+			if (dlg.ShowDialog()) runfile(dlg.FileName());
+			Process.Start("source\\UIMaker.exe");
+			
+			return;
+		}
+		
+		public static void UI()
+		{
+			canvas = Controls.SetMainControl.AsCanvas();
+			canvas.Color = GraphWPF.GraphWPF.RGB((byte)48,(byte)59,(byte)79);
+			logo = new Controls.TextBlockWPF((double)90,(double)15,"UIMaker",(double)0,(double)48);
+			(logo).FontName = "Consolas";
+			BNew = new Controls.ButtonWPF((double)20,(double)90,"New",(double)100,(double)18);
+			(BNew).Click = RunNewProject;
+			BOpen = new Controls.ButtonWPF((double)20,(double)140,"Open",(double)100,(double)18);
+			(BOpen).Click = RunWithOpenProject;
+			
+			Sname = new Controls.TextBoxWPF((double)150,(double)80,"name",(double)120);
+			Swidth = new Controls.IntegerBoxWPF((double)150,(double)130,"width",(int)0,(int)2000,(double)50);
+			Sheight = new Controls.IntegerBoxWPF((double)220,(double)130,"height",(int)0,(int)2000,(double)50);
+			Controls.Controls.TextBlock((double)10,(double)380,"© Example_Author",(double)120,(double)12);
+			
+			return;
+		}
+		
+		public static void InitializeWindow()
+		{
+			(GraphWPF.GraphWPF.Window).Title = "UIM Launcher";
+			(GraphWPF.GraphWPF.Window).SetSize((double)300,(double)400);
+			UI();
+			// Must run after UI(), because initfile writes into Sname, Swidth and Sheight, which
+			// UI() creates.
+			initfile("source/save.uims");
+			
+			return;
+		}
+		
+		public static void StartApplication()
+		{
+			InitializeWindow();
+		}
+		
+		public static void InitializeModules()
+		{
+			if (!ModulesInitialized)
+			{
+				// Set before the module inits run, so a repeated call does nothing.
+				ModulesInitialized = true;
+				(PABCSystem.PABCSystem.__CONFIG__).Add("locale","ru");
+				(PABCSystem.PABCSystem.__CONFIG__).Add("full_locale","ru-RU");
+				__RedirectIOMode.__RedirectIOMode.__InitModule__();
+				Controls.Controls.__InitModule__();
+				GraphWPF.GraphWPF.__InitModule__();
+				PABCSystem.PABCSystem.__InitModule__();
+				PABCExtensions.PABCExtensions.__InitModule__();
+			}
+			return;
+		}
+		
+		public static void Noop()
+		{
+			return;
+		}
+	}
+
+	public class UsedNamespacesAttribute : System.Attribute
+	{
+	    public string ns;
+	    public int count;
+	    
+		public UsedNamespacesAttribute(int c, string n)
+		{
+		ns = n;
+		count = c;
+		}}
+}
