@@ -6,13 +6,14 @@ using Xunit;
 // One class, so that the tests, which change the working folder and Program's static state, don't run in parallel.
 public class LauncherTests
 {
-	// A fresh working folder holding the shipped source/save.uims.
+	// A fresh working folder holding the shipped source/save.uims and the built designer source/UIMaker.exe.
 	static void Folder()
 	{
 		var bin = AppDomain.CurrentDomain.BaseDirectory;
 		Directory.SetCurrentDirectory(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName);
 		Directory.CreateDirectory("source");
 		File.Copy(Path.Combine(bin, "source/save.uims"), "source/save.uims");
+		File.Copy(Path.Combine(bin, "UIMaker.exe"), "source/UIMaker.exe");
 	}
 	
 	static void AssertBoxes(string name, int width, int height)
@@ -39,5 +40,34 @@ public class LauncherTests
 		Assert.Throws<FileNotFoundException>(() => Program.Main());
 		File.WriteAllText("source/save.uims", "Shop\n");
 		Assert.Throws<IndexOutOfRangeException>(() => Program.Main());
+	}
+	
+	[Fact]
+	public void NewSavesTheBoxesAndStartsTheDesigner()
+	{
+		Folder();
+		Program.Main();
+		Program.Sname.Text = "Shop";
+		Program.Swidth.Value = 1024;
+		Program.Sheight.Value = 2000;
+		Program.BNew.Click();
+		Program.Main();
+		AssertBoxes("Shop", 1024, 2000);
+	}
+	
+	[Fact]
+	public void OpenWritesTheChosenFileOnlyAndStartsTheDesigner()
+	{
+		Folder();
+		Program.Main();
+		var saved = File.ReadAllBytes("source/save.uims");
+		Program.Sname.Text = "Shop";
+		Console.SetIn(new StringReader("shop.uims\n"));
+		Program.BOpen.Click();
+		Console.SetIn(new StringReader(""));
+		Program.BOpen.Click();
+		Assert.Equal(new[] { "Shop", "\u0320\u0258" }, File.ReadAllLines("shop.uims"));
+		Assert.Equal(saved, File.ReadAllBytes("source/save.uims"));
+		Assert.Equal(3, Directory.GetFiles(".", "*", SearchOption.AllDirectories).Length);
 	}
 }
