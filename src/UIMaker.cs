@@ -46,12 +46,12 @@ namespace UIM_Launcher
 			PABCSystem.PABCSystem.TextFileInit(ref f);
 			PABCSystem.PABCSystem.Assign(f, fname);
 			f.Reset(System.Text.Encoding.UTF8);
-			Sname.Text = f.Lines().ToArray()[0];
-			// Reads back the format written by runfile: character 0 of line 1 is the width and
-			// character 1 is the height. A save file with fewer than two lines, or a second line
-			// shorter than two characters, throws here.
-			Swidth.Value = PABCSystem_implementation______.PABCSystem_implementation______.Code((f.Lines().ToArray()[1])[0]);
-			Sheight.Value = PABCSystem_implementation______.PABCSystem_implementation______.Code((f.Lines().ToArray()[1])[1]);
+			Sname.Text = f.ReadlnString();
+			// Reads back the format written by runfile: the two characters after the name's line are
+			// the width and the height. They are read as characters, not as a line, since a value of
+			// 10 or 13 is itself a line break. A save file that ends before them throws here.
+			Swidth.Value = PABCSystem_implementation______.PABCSystem_implementation______.Code(f.ReadChar());
+			Sheight.Value = PABCSystem_implementation______.PABCSystem_implementation______.Code(f.ReadChar());
 			f.Close();
 			
 			return;

@@ -19,25 +19,21 @@ namespace PABCSystem
 	public class Text
 	{
 		public string Name;
-		Encoding encoding;
-		Stream stream;
+		StreamReader reader;
 		StreamWriter writer;
 		
-		public void Reset(Encoding e)
-		{
-			encoding = e;
-			stream = File.OpenRead(Name);
-		}
-		
+		public void Reset(Encoding e) => reader = new StreamReader(Name, e);
 		public void Rewrite(Encoding e) => writer = new StreamWriter(Name, false, e);
 		
-		// The file's lines from its start, at every call.
-		public IEnumerable<string> Lines()
+		// The rest of the current line; the line break is read and dropped.
+		public string ReadlnString() => reader.ReadLine();
+		
+		// The next character, a line break too; reading past the end of the file throws.
+		public char ReadChar()
 		{
-			stream.Position = 0;
-			var reader = new StreamReader(stream, encoding, true, 1024, true);
-			for (string line; (line = reader.ReadLine()) != null; )
-				yield return line;
+			int c = reader.Read();
+			if (c < 0) throw new EndOfStreamException(Name);
+			return (char)c;
 		}
 		
 		public void Writeln(object[] items)
@@ -50,7 +46,7 @@ namespace PABCSystem
 		public void Close()
 		{
 			writer?.Dispose();
-			stream?.Dispose();
+			reader?.Dispose();
 		}
 	}
 }

@@ -39,7 +39,7 @@ public class LauncherTests
 		File.Delete("source/save.uims");
 		Assert.Throws<FileNotFoundException>(() => Program.Main());
 		File.WriteAllText("source/save.uims", "Shop\n");
-		Assert.Throws<IndexOutOfRangeException>(() => Program.Main());
+		Assert.Throws<EndOfStreamException>(() => Program.Main());
 	}
 	
 	[Fact]
@@ -48,11 +48,11 @@ public class LauncherTests
 		Folder();
 		Program.Main();
 		Program.Sname.Text = "Shop";
-		Program.Swidth.Value = 1024;
-		Program.Sheight.Value = 2000;
+		Program.Swidth.Value = 10;
+		Program.Sheight.Value = 13;
 		Program.BNew.Click();
 		Program.Main();
-		AssertBoxes("Shop", 1024, 2000);
+		AssertBoxes("Shop", 10, 13);
 	}
 	
 	[Fact]

@@ -7,7 +7,8 @@ class Designer
 {
 	static void Main()
 	{
-		var lines = File.ReadAllLines("source/save.uims");
-		Console.WriteLine($"UIMaker: {lines[0]}, {(int)lines[1][0]}x{(int)lines[1][1]}");
+		// The width and the height are the two characters after the name's line, either of which may be a line break.
+		var save = new StreamReader("source/save.uims");
+		Console.WriteLine($"UIMaker: {save.ReadLine()}, {save.Read()}x{save.Read()}");
 	}
 }
