@@ -97,17 +97,17 @@ namespace UIM_Launcher
 		{
 			canvas = Controls.SetMainControl.AsCanvas();
 			canvas.Color = GraphWPF.GraphWPF.RGB((byte)48,(byte)59,(byte)79);
-			logo = new Controls.TextBlockWPF((double)90,(double)15,"UIMaker",(double)0,(double)48);
+			logo = new Controls.TextBlockWPF(90,15,"UIMaker",0,48);
 			(logo).FontName = "Consolas";
-			BNew = new Controls.ButtonWPF((double)20,(double)90,"New",(double)100,(double)18);
+			BNew = new Controls.ButtonWPF(20,90,"New",100,18);
 			(BNew).Click = RunNewProject;
-			BOpen = new Controls.ButtonWPF((double)20,(double)140,"Open",(double)100,(double)18);
+			BOpen = new Controls.ButtonWPF(20,140,"Open",100,18);
 			(BOpen).Click = RunWithOpenProject;
 			
-			Sname = new Controls.TextBoxWPF((double)150,(double)80,"name",(double)120);
-			Swidth = new Controls.IntegerBoxWPF((double)150,(double)130,"width",(int)0,(int)2000,(double)50);
-			Sheight = new Controls.IntegerBoxWPF((double)220,(double)130,"height",(int)0,(int)2000,(double)50);
-			Controls.Controls.TextBlock((double)10,(double)380,"© Example_Author",(double)120,(double)12);
+			Sname = new Controls.TextBoxWPF(150,80,"name",120);
+			Swidth = new Controls.IntegerBoxWPF(150,130,"width",0,2000,50);
+			Sheight = new Controls.IntegerBoxWPF(220,130,"height",0,2000,50);
+			Controls.Controls.TextBlock(10,380,"© Example_Author",120,12);
 			
 			return;
 		}
@@ -115,7 +115,7 @@ namespace UIM_Launcher
 		public static void InitializeWindow()
 		{
 			(GraphWPF.GraphWPF.Window).Title = "UIM Launcher";
-			(GraphWPF.GraphWPF.Window).SetSize((double)300,(double)400);
+			(GraphWPF.GraphWPF.Window).SetSize(300,400);
 			UI();
 			// Must run after UI(), because initfile writes into Sname, Swidth and Sheight, which
 			// UI() creates.
